@@ -1,0 +1,78 @@
+using System.Runtime.CompilerServices;
+using IKVM.Attributes;
+using IKVM.Runtime;
+using java.lang;
+using javax.swing;
+
+
+#pragma warning disable 109
+
+
+namespace de.renlaren.awtomat.swing
+{
+	[Signature("<T:Ljavax/swing/JFrame;>Ljava/lang/Thread;")]
+	
+	public class Automat : Thread
+	{
+		[LineNumberTable(new byte[] { 94, 104 })]
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void clickOnItem(AbstractButton menuItem)
+		{
+			menuItem.doClick();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[Signature("(TT;)V")]
+		[LineNumberTable(new byte[] { 50, 232, 58, 231, 71, 103 })]
+		public Automat(JFrame mainWindow)
+		{
+			this.itemToClick = null;
+			this.mainWindow = mainWindow;
+		}
+
+		[LineNumberTable(new byte[] { 60, 200, 104, 108, 169 })]
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void run()
+		{
+			// Busy loop; the field is read without synchronization, so the click happens only when
+			// this thread sees the new value.
+			while (!this.isInterrupted())
+			{
+				if (this.itemToClick != null)
+				{
+					this.clickOnItem(this.itemToClick);
+					// Cleared after the click so the same entry is not clicked again on the next
+					// pass.
+					this.itemToClick = null;
+				}
+			}
+		}
+
+		[LineNumberTable(new byte[] { 84, 103, 118 })]
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual void setItemToClick(AbstractButton menuItem)
+		{
+			// Publishes the entry to the polling thread, then waits 100 ms to give run() time to
+			// pick it up.
+			this.itemToClick = menuItem;
+			try
+			{
+				sleep(100L);
+			}
+			catch (InterruptedException)
+			{
+			}
+		}
+
+		[Signature("()TT;")]
+		public virtual JFrame getMainWindow()
+		{
+			return this.mainWindow;
+		}
+
+		internal AbstractButton itemToClick;
+
+		[Signature("TT;")]
+		private JFrame mainWindow;
+	}
+}
