@@ -160,7 +160,7 @@ internal sealed class Constants {
         fileNameExtensionFilters.put(Filetype.dtable, new FileNameExtensionFilter(textResource.getString("FileNameExtensionFilterDtable"), new string[1]{Filetype.dtable.toString()}));
         fileNameExtensionFilters.put(Filetype.tspec, new FileNameExtensionFilter(textResource.getString("FileNameExtensionFilterTspec"), new string[1]{Filetype.tspec.toString()}));
         fileNameExtensionFilters.put(Filetype.csv, new FileNameExtensionFilter(textResource.getString("FileNameExtensionFilterCsv"), new string[1]{Filetype.csv.toString()}));
-        fileNameExtensionFilters.put(Filetype.txt, new FileNameExtensionFilter(textResource.getString("FileNameExtensionFilterText"), new string[1]{Filetype.txt.toString()}));
+        fileNameExtensionFilters.put(Filetype.text, new FileNameExtensionFilter(textResource.getString("FileNameExtensionFilterText"), new string[1]{Filetype.text.toString()}));
         return fileNameExtensionFilters;
     }
     // end GUIMenu
