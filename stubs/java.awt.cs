@@ -3,7 +3,6 @@
 // and the menus, and runs action listeners, but draws nothing: a dialog has no screen and answers
 // as a user who presses Enter.
 using System.Collections.Generic;
-using System.Linq;
 using java.lang;
 
 namespace java.awt

@@ -155,8 +155,8 @@ internal sealed class Constants {
         // EnumMap keys follow the declaration order of Filetype, and put replaces any earlier
         // filter stored under the same key.
         EnumMap fileNameExtensionFilters = new EnumMap(ClassLiteral<Filetype>.Value);
-        // Each filter matches one extension, the enum constant's own name, so renaming a Filetype
-        // constant changes which files the dialog accepts.
+        // Each filter matches one extension, the Filetype's toString(), so changing a Filetype's
+        // extension changes which files the dialog accepts.
         fileNameExtensionFilters.put(Filetype.dtable, new FileNameExtensionFilter(textResource.getString("FileNameExtensionFilterDtable"), new string[1]{Filetype.dtable.toString()}));
         fileNameExtensionFilters.put(Filetype.tspec, new FileNameExtensionFilter(textResource.getString("FileNameExtensionFilterTspec"), new string[1]{Filetype.tspec.toString()}));
         fileNameExtensionFilters.put(Filetype.csv, new FileNameExtensionFilter(textResource.getString("FileNameExtensionFilterCsv"), new string[1]{Filetype.csv.toString()}));
