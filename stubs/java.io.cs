@@ -378,7 +378,7 @@ namespace java.text
 		public virtual Number parse(string source)
 		{
 			bool percent = pattern.EndsWith("%");
-			System.Text.RegularExpressions.Match number = System.Text.RegularExpressions.Regex.Match(source, percent ? "^-?(\\d+\\.?\\d*|\\.\\d+)(?=%)" : "^-?(\\d+\\.?\\d*|\\.\\d+)");
+			System.Text.RegularExpressions.Match number = System.Text.RegularExpressions.Regex.Match(source, "^-?(\\d+\\.?\\d*|\\.\\d+)" + (percent ? "(?=%)" : ""));
 			if (!number.Success)
 			{
 				throw new ParseException("Unparseable number: \"" + source + "\"", 0);

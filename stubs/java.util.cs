@@ -309,9 +309,9 @@ namespace java.util.prefs
 			this.file = file;
 			if (System.IO.File.Exists(file))
 			{
-				foreach (string line in System.IO.File.ReadAllLines(file).Where(line => line.Contains('=')))
+				foreach (string[] pair in System.IO.File.ReadAllLines(file).Select(line => line.Split('=', 2)).Where(pair => pair.Length == 2))
 				{
-					values[line.Substring(0, line.IndexOf('='))] = line.Substring(line.IndexOf('=') + 1);
+					values[pair[0]] = pair[1];
 				}
 			}
 		}
