@@ -1,7 +1,8 @@
 // Stand-in for the packages java.awt, java.awt.event and javax.swing of the Java class library
 // (Swing needs IKVM, which is not served here). It keeps the component tree, the owned windows
 // and the menus, and runs action listeners, but draws nothing: a dialog has no screen and answers
-// as a user who presses Enter.
+// as a user who presses Enter. SwingUtilities runs what it is handed on an event dispatch thread.
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using java.lang;
 
@@ -190,6 +191,37 @@ namespace javax.swing
 		public static string getString(object key)
 		{
 			return defaults.TryGetValue(key, out string value) ? value : null;
+		}
+	}
+
+	/// <summary>The event dispatch thread: one background thread that runs what invokeLater hands it, in order.</summary>
+	public static class SwingUtilities
+	{
+		private static readonly BlockingCollection<Runnable> events = new BlockingCollection<Runnable>();
+
+		private static readonly global::System.Threading.Thread dispatchThread = startDispatchThread();
+
+		private static global::System.Threading.Thread startDispatchThread()
+		{
+			global::System.Threading.Thread thread = new global::System.Threading.Thread(() =>
+			{
+				foreach (Runnable doRun in events.GetConsumingEnumerable())
+				{
+					doRun.run();
+				}
+			}) { IsBackground = true };
+			thread.Start();
+			return thread;
+		}
+
+		public static void invokeLater(Runnable doRun)
+		{
+			events.Add(doRun);
+		}
+
+		public static bool isEventDispatchThread()
+		{
+			return global::System.Threading.Thread.CurrentThread == dispatchThread;
 		}
 	}
 

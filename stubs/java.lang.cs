@@ -107,6 +107,11 @@ namespace java.lang
 		}
 	}
 
+	public interface Runnable
+	{
+		void run();
+	}
+
 	public class Thread : Object
 	{
 		[global::System.ThreadStatic]

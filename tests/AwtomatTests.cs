@@ -18,9 +18,16 @@ namespace tests
 
 			internal object source;
 
+			internal bool onEventThread;
+
+			/// <summary>When set, each click waits for it, as a click that opens a modal dialog does.</summary>
+			internal ManualResetEventSlim release;
+
 			public void actionPerformed(ActionEvent e)
 			{
 				source = e.getSource();
+				onEventThread = SwingUtilities.isEventDispatchThread();
+				release?.Wait(5000);
 				Interlocked.Increment(ref count);
 			}
 		}
@@ -114,7 +121,7 @@ namespace tests
 		}
 
 		[Fact]
-		public void AutomatClicksAnEntryOnceFromItsThread()
+		public void AutomatClicksAnEntryOnceOnTheEventThread()
 		{
 			JFrame frame = new JFrame();
 			JMenuItem save = new JMenuItem();
@@ -130,8 +137,37 @@ namespace tests
 				Thread.Sleep(100);
 				Assert.Equal(1, clicks.count);
 				Assert.Same(save, clicks.source);
+				Assert.True(clicks.onEventThread);
 				Assert.Null(automat.itemToClick);
 				Assert.Same(frame, automat.getMainWindow());
+			}
+			finally
+			{
+				automat.interrupt();
+			}
+			AssertThreadsEnded(before);
+		}
+
+		[Fact]
+		public void AutomatKeepsAnEntrySetWhileAnotherClickRuns()
+		{
+			JMenuItem open = new JMenuItem();
+			JMenuItem save = new JMenuItem();
+			Clicks opening = new Clicks { release = new ManualResetEventSlim() };
+			Clicks saving = new Clicks();
+			open.addActionListener(opening);
+			save.addActionListener(saving);
+			Automat automat = new Automat(new JFrame());
+			int before = java.lang.Thread.activeCount();
+			try
+			{
+				automat.start();
+				automat.setItemToClick(open);
+				automat.setItemToClick(save);
+				opening.release.Set();
+				SpinWait.SpinUntil(() => Volatile.Read(ref saving.count) > 0, 5000);
+				Assert.Equal(1, opening.count);
+				Assert.Equal(1, saving.count);
 			}
 			finally
 			{

@@ -18,7 +18,23 @@ namespace de.renlaren.awtomat.swing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void clickOnItem(AbstractButton menuItem)
 		{
-			menuItem.doClick();
+			// Swing components are used on the event dispatch thread only.
+			SwingUtilities.invokeLater(new Click(menuItem));
+		}
+
+		private sealed class Click : Object, Runnable
+		{
+			private readonly AbstractButton menuItem;
+
+			internal Click(AbstractButton menuItem)
+			{
+				this.menuItem = menuItem;
+			}
+
+			public void run()
+			{
+				menuItem.doClick();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -34,16 +50,14 @@ namespace de.renlaren.awtomat.swing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void run()
 		{
-			// Busy loop; the field is read without synchronization, so the click happens only when
-			// this thread sees the new value.
 			while (!this.isInterrupted())
 			{
-				if (this.itemToClick != null)
+				// Taken and cleared in one step, so an entry set meanwhile is neither lost nor
+				// clicked twice.
+				AbstractButton menuItem = global::System.Threading.Interlocked.Exchange(ref this.itemToClick, null);
+				if (menuItem != null)
 				{
-					this.clickOnItem(this.itemToClick);
-					// Cleared after the click so the same entry is not clicked again on the next
-					// pass.
-					this.itemToClick = null;
+					this.clickOnItem(menuItem);
 				}
 			}
 		}
@@ -70,7 +84,7 @@ namespace de.renlaren.awtomat.swing
 			return this.mainWindow;
 		}
 
-		internal AbstractButton itemToClick;
+		internal volatile AbstractButton itemToClick;
 
 		[Signature("TT;")]
 		private JFrame mainWindow;
