@@ -36,13 +36,19 @@ namespace de.renlaren.myflipflops.File
 		{
 			CheckedInputStream checkedInputStream = new CheckedInputStream(new FileInputStream(file), new CRC32());
 			byte[] array = new byte[4096];
-			do
+			long value;
+			try
 			{
+				do
+				{
+				}
+				while (checkedInputStream.read(array) > 0);
+				value = checkedInputStream.getChecksum().getValue();
 			}
-			while (checkedInputStream.read(array) > 0);
-			long value = checkedInputStream.getChecksum().getValue();
-			// Not reached if a read throws, so the stream stays open in that case.
-			checkedInputStream.close();
+			finally
+			{
+				checkedInputStream.close();
+			}
 			return value;
 		}
 	}

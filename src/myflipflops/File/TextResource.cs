@@ -106,6 +106,13 @@ namespace de.renlaren.myflipflops.File
 			{
 				throw new IOException("Could not read resource " + path + "." + fileName);
 			}
+			finally
+			{
+				if (inputStream != null)
+				{
+					inputStream.close();
+				}
+			}
 			return result;
 		}
 

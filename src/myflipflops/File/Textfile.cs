@@ -55,12 +55,17 @@ namespace de.renlaren.myflipflops.File
 			// with it.
 			BufferedReader reader = new BufferedReader(new InputStreamReader(new BOMInputStream(new FileInputStream(file)), charset));
 			string line;
-			while ((line = reader.readLine()) != null)
+			try
 			{
-				lines.add(line);
+				while ((line = reader.readLine()) != null)
+				{
+					lines.add(line);
+				}
 			}
-			// The reader is closed only when reading succeeds; an exception leaves the file open.
-			reader.close();
+			finally
+			{
+				reader.close();
+			}
 			return lines;
 		}
 
@@ -69,12 +74,18 @@ namespace de.renlaren.myflipflops.File
 			StringBuilder stringBuilder = new StringBuilder();
 			BufferedReader reader = new BufferedReader(new InputStreamReader(new BOMInputStream(new FileInputStream(file)), charset));
 			string line;
-			while ((line = reader.readLine()) != null)
+			try
 			{
-				// Line breaks are dropped, so lines are joined with no separator.
-				stringBuilder.append(line);
+				while ((line = reader.readLine()) != null)
+				{
+					// Line breaks are dropped, so lines are joined with no separator.
+					stringBuilder.append(line);
+				}
 			}
-			reader.close();
+			finally
+			{
+				reader.close();
+			}
 			return stringBuilder.ToString();
 		}
 
@@ -82,8 +93,14 @@ namespace de.renlaren.myflipflops.File
 		{
 			// Overwrites any existing file.
 			BufferedWriter writer = new BufferedWriter(new OutputStreamWriter(new FileOutputStream(file), charset));
-			writer.write(str);
-			writer.close();
+			try
+			{
+				writer.write(str);
+			}
+			finally
+			{
+				writer.close();
+			}
 		}
 
 		/// <summary>
@@ -104,16 +121,28 @@ namespace de.renlaren.myflipflops.File
 		public static void fileCopy(java.io.File source, java.io.File destination)
 		{
 			FileInputStream fileInputStream = new FileInputStream(source);
-			FileOutputStream fileOutputStream = new FileOutputStream(destination);
-			byte[] b = new byte[4096];
-			int num;
-			// Copies in 4096-byte chunks until read returns -1 at end of file.
-			while ((num = fileInputStream.read(b)) > 0)
+			try
 			{
-				fileOutputStream.write(b, 0, num);
+				FileOutputStream fileOutputStream = new FileOutputStream(destination);
+				try
+				{
+					byte[] b = new byte[4096];
+					int num;
+					// Copies in 4096-byte chunks until read returns -1 at end of file.
+					while ((num = fileInputStream.read(b)) > 0)
+					{
+						fileOutputStream.write(b, 0, num);
+					}
+				}
+				finally
+				{
+					fileOutputStream.close();
+				}
 			}
-			fileOutputStream.close();
-			fileInputStream.close();
+			finally
+			{
+				fileInputStream.close();
+			}
 		}
 
 		/// <summary>
