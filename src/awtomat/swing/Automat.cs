@@ -52,12 +52,11 @@ namespace de.renlaren.awtomat.swing
 		{
 			while (!this.isInterrupted())
 			{
-				// Taken and cleared in one step, so an entry set meanwhile is neither lost nor
-				// clicked twice.
-				AbstractButton menuItem = global::System.Threading.Interlocked.Exchange(ref this.itemToClick, null);
-				if (menuItem != null)
+				if (this.itemToClick != null)
 				{
-					this.clickOnItem(menuItem);
+					// Taken and cleared in one step, so an entry set meanwhile is neither lost nor
+					// clicked twice.
+					this.clickOnItem(global::System.Threading.Interlocked.Exchange(ref this.itemToClick, null));
 				}
 			}
 		}
