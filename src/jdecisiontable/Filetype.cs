@@ -4,30 +4,30 @@ namespace de.renlaren.jdecisiontable {
     /// extension without a leading dot.
     /// </summary>
     [System.Serializable]
-    [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)16433)]
+    [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Public | IKVM.Attributes.Modifiers.Final | IKVM.Attributes.Modifiers.Super | IKVM.Attributes.Modifiers.Enum)]
     [IKVM.Attributes.SignatureAttribute("Ljava/lang/Enum<Lde/renlaren/jdecisiontable/Filetype;>;")]
     public sealed class Filetype : java.lang.Enum {
-        [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)16409)]
+        [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Public | IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final | IKVM.Attributes.Modifiers.Enum)]
         internal static Filetype dtable;
 
-        [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)16409)]
+        [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Public | IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final | IKVM.Attributes.Modifiers.Enum)]
         internal static Filetype tspec;
 
-        [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)16409)]
+        [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Public | IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final | IKVM.Attributes.Modifiers.Enum)]
         internal static Filetype csv;
 
-        [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)16409)]
+        [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Public | IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final | IKVM.Attributes.Modifiers.Enum)]
         internal static Filetype text;
 
-        [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)18)]
+        [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Final)]
         private string @extension;
 
-        [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)4122)]
+        [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final | IKVM.Attributes.Modifiers.Synthetic)]
         private static Filetype[] allValues;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Runtime.CompilerServices.SpecialName]
-        public static void xz() {
+        public static void __003Cclinit_003E() {
         }
 
         /// <summary>
@@ -36,14 +36,14 @@ namespace de.renlaren.jdecisiontable {
         /// constant name to go from text back to a value.
         /// </summary>
         public override string toString() {
-            return (string)@extension;
+            return @extension;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.LineNumberTable(new byte[] { 159, 172, 106, 103 })]
         [IKVM.Attributes.SignatureAttribute("(Ljava/lang/String;)V")]
-        private Filetype(string a, int b, string c) : base(a, b) {
-            this.@extension = (string)c;
+        private Filetype(string name, int ordinal, string extension) : base(name, ordinal) {
+            this.@extension = extension;
             global::System.GC.KeepAlive(this);
         }
 
@@ -60,49 +60,49 @@ namespace de.renlaren.jdecisiontable {
         public static Filetype valueOf(string name) {
             // Matches the constant name exactly, such as "Csv", not the extension "csv"; an
             // unknown name throws IllegalArgumentException.
-            return (Filetype)(object)global::java.lang.Enum.valueOf(global::ikvm.@internal.ClassLiteral<Filetype>.Value, (string)name);
+            return (Filetype)global::java.lang.Enum.valueOf(global::ikvm.@internal.ClassLiteral<Filetype>.Value, name);
         }
 
         [IKVM.Attributes.LineNumberTable(new byte[] { 159, 166, 117, 117, 117, 245, 60 })]
         static Filetype() {
             // The ordinals 0 to 3 given here must match the order of allValues and the numbers in
             // __Enum below; adding or reordering a constant means changing all three together.
-            global::de.renlaren.jdecisiontable.Filetype.dtable = new global::de.renlaren.jdecisiontable.Filetype("Dtable", 0, (string)"5dt");
-            global::de.renlaren.jdecisiontable.Filetype.tspec = new global::de.renlaren.jdecisiontable.Filetype("Tspec", 1, (string)"5ts");
-            global::de.renlaren.jdecisiontable.Filetype.csv = new global::de.renlaren.jdecisiontable.Filetype("Csv", 2, (string)"csv");
-            global::de.renlaren.jdecisiontable.Filetype.text = new global::de.renlaren.jdecisiontable.Filetype("Text", 3, (string)"txt");
+            global::de.renlaren.jdecisiontable.Filetype.dtable = new global::de.renlaren.jdecisiontable.Filetype("Dtable", 0, "5dt");
+            global::de.renlaren.jdecisiontable.Filetype.tspec = new global::de.renlaren.jdecisiontable.Filetype("Tspec", 1, "5ts");
+            global::de.renlaren.jdecisiontable.Filetype.csv = new global::de.renlaren.jdecisiontable.Filetype("Csv", 2, "csv");
+            global::de.renlaren.jdecisiontable.Filetype.text = new global::de.renlaren.jdecisiontable.Filetype("Text", 3, "txt");
             global::de.renlaren.jdecisiontable.Filetype.allValues = new global::de.renlaren.jdecisiontable.Filetype[] { global::de.renlaren.jdecisiontable.Filetype.dtable, global::de.renlaren.jdecisiontable.Filetype.tspec, global::de.renlaren.jdecisiontable.Filetype.csv, global::de.renlaren.jdecisiontable.Filetype.text };
         }
 
-        [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)16409)]
+        [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Public | IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final | IKVM.Attributes.Modifiers.Enum)]
         public static Filetype Dtable {
             [IKVM.Attributes.HideFromJava]
             get {
-                return (Filetype)global::de.renlaren.jdecisiontable.Filetype.dtable;
+                return global::de.renlaren.jdecisiontable.Filetype.dtable;
             }
         }
 
-        [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)16409)]
+        [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Public | IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final | IKVM.Attributes.Modifiers.Enum)]
         public static Filetype Tspec {
             [IKVM.Attributes.HideFromJava]
             get {
-                return (Filetype)global::de.renlaren.jdecisiontable.Filetype.tspec;
+                return global::de.renlaren.jdecisiontable.Filetype.tspec;
             }
         }
 
-        [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)16409)]
+        [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Public | IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final | IKVM.Attributes.Modifiers.Enum)]
         public static Filetype Csv {
             [IKVM.Attributes.HideFromJava]
             get {
-                return (Filetype)global::de.renlaren.jdecisiontable.Filetype.csv;
+                return global::de.renlaren.jdecisiontable.Filetype.csv;
             }
         }
 
-        [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)16409)]
+        [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Public | IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final | IKVM.Attributes.Modifiers.Enum)]
         public static Filetype Text {
             [IKVM.Attributes.HideFromJava]
             get {
-                return (Filetype)global::de.renlaren.jdecisiontable.Filetype.text;
+                return global::de.renlaren.jdecisiontable.Filetype.text;
             }
         }
 
