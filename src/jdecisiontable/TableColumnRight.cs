@@ -1,39 +1,39 @@
 namespace de.renlaren.jdecisiontable {
     [global::IKVM.Attributes.ImplementsAttribute(new string[] { "javax.swing.event.TableModelListener" })]
     [System.Serializable]
-    [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)32)]
+    [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Super)]
     sealed class TableColumnRight : global::javax.swing.table.TableColumn, global::javax.swing.@event.TableModelListener {
         private global::de.renlaren.jdecisiontablelib.dt.Rule rule;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.LineNumberTable(new byte[] { 159, 186, 105, 107, 103 })]
-        internal TableColumnRight(int n, global::de.renlaren.jdecisiontablelib.dt.Rule rule) : base((int)n) {
+        internal TableColumnRight(int modelIndex, global::de.renlaren.jdecisiontablelib.dt.Rule rule) : base(modelIndex) {
             // Every constructor overrides the preferred width to default width 1, even when a
             // width argument was passed to the base constructor; the width only changes again on
             // the next table model event.
-            this.setPreferredWidth((int)global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_1());
-            this.rule = (global::de.renlaren.jdecisiontablelib.dt.Rule)rule;
+            this.setPreferredWidth(global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_1());
+            this.rule = rule;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.LineNumberTable(new byte[] { 159, 177, 104, 107, 103 })]
         internal TableColumnRight(global::de.renlaren.jdecisiontablelib.dt.Rule rule) {
-            this.setPreferredWidth((int)global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_1());
-            this.rule = (global::de.renlaren.jdecisiontablelib.dt.Rule)rule;
+            this.setPreferredWidth(global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_1());
+            this.rule = rule;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.LineNumberTable(new byte[] { 3, 106, 107, 103 })]
-        internal TableColumnRight(int modelIndex, int width, global::de.renlaren.jdecisiontablelib.dt.Rule rule) : base((int)modelIndex, (int)width) {
-            this.setPreferredWidth((int)global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_1());
-            this.rule = (global::de.renlaren.jdecisiontablelib.dt.Rule)rule;
+        internal TableColumnRight(int modelIndex, int width, global::de.renlaren.jdecisiontablelib.dt.Rule rule) : base(modelIndex, width) {
+            this.setPreferredWidth(global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_1());
+            this.rule = rule;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.LineNumberTable(new byte[] { 12, 109, 107, 104 })]
-        internal TableColumnRight(int modelIndex, int width, global::javax.swing.table.TableCellRenderer cellRenderer, global::javax.swing.table.TableCellEditor cellEditor, global::de.renlaren.jdecisiontablelib.dt.Rule rule) : base((int)modelIndex, (int)width, (global::javax.swing.table.TableCellRenderer)cellRenderer, (global::javax.swing.table.TableCellEditor)cellEditor) {
-            this.setPreferredWidth((int)global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_1());
-            this.rule = (global::de.renlaren.jdecisiontablelib.dt.Rule)rule;
+        internal TableColumnRight(int modelIndex, int width, global::javax.swing.table.TableCellRenderer cellRenderer, global::javax.swing.table.TableCellEditor cellEditor, global::de.renlaren.jdecisiontablelib.dt.Rule rule) : base(modelIndex, width, cellRenderer, cellEditor) {
+            this.setPreferredWidth(global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_1());
+            this.rule = rule;
         }
 
         // Called for every change to the table model, so the width follows the current validity
@@ -47,15 +47,15 @@ namespace de.renlaren.jdecisiontable {
                 // width 2 with one. So validity and having a successor each add one step, and only
                 // a valid rule with a successor reaches width 3.
                 if (this.rule.isValid()) {
-                    if (global::java.lang.String.instancehelper_isEmpty((string)this.rule.getSuccessor()))
-                        this.setPreferredWidth((int)global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_2());
+                    if (global::java.lang.String.instancehelper_isEmpty(this.rule.getSuccessor()))
+                        this.setPreferredWidth(global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_2());
                     else
-                        this.setPreferredWidth((int)global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_3());
+                        this.setPreferredWidth(global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_3());
                 }
-                else if (global::java.lang.String.instancehelper_isEmpty((string)this.rule.getSuccessor()))
-                    this.setPreferredWidth((int)global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_1());
+                else if (global::java.lang.String.instancehelper_isEmpty(this.rule.getSuccessor()))
+                    this.setPreferredWidth(global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_1());
                 else
-                    this.setPreferredWidth((int)global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_2());
+                    this.setPreferredWidth(global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_2());
             }
             catch (global::System.Exception x) {
                 // Only Java exceptions are absorbed here; anything that does not map to
@@ -67,12 +67,12 @@ namespace de.renlaren.jdecisiontable {
                 // Any Java exception while reading the rule, including a null rule or a null
                 // successor string, falls back to the narrowest default width so a table change
                 // never leaves the column unsized.
-                this.setPreferredWidth((int)global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_1());
+                this.setPreferredWidth(global::de.renlaren.jdecisiontable.Constants.getGuiRightTableDefaultColumnWidth_1());
             }
         }
 
         [IKVM.Attributes.HideFromJava]
-        protected TableColumnRight(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base((global::System.Runtime.Serialization.SerializationInfo)info, (global::System.Runtime.Serialization.StreamingContext)context) {
+        protected TableColumnRight(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context) {
         }
     }
 }

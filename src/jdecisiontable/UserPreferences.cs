@@ -1,5 +1,5 @@
 namespace de.renlaren.jdecisiontable {
-    [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)32)]
+    [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Super)]
     sealed class UserPreferences : global::java.lang.Object {
         private global::java.util.prefs.Preferences preferences;
 
@@ -17,21 +17,21 @@ namespace de.renlaren.jdecisiontable {
             this.preferences = global::java.util.prefs.Preferences.userNodeForPackage(global::ikvm.@internal.ClassLiteral<global::de.renlaren.jdecisiontable.UserPreferences>.Value);
             // Each flag defaults to false when the key is absent, so a first run uses the standard
             // icon set, standard row height and the non-English interface.
-            this.iconset2 = (global::java.lang.Boolean)global::java.lang.Boolean.valueOf((bool)this.preferences.getBoolean((string)"iconset2", (bool)false));
-            this.rowheight2 = (global::java.lang.Boolean)global::java.lang.Boolean.valueOf((bool)this.preferences.getBoolean((string)"rowheight2", (bool)false));
-            this.useEnglish = (global::java.lang.Boolean)global::java.lang.Boolean.valueOf((bool)this.preferences.getBoolean((string)"useEnglish", (bool)false));
+            this.iconset2 = global::java.lang.Boolean.valueOf(this.preferences.getBoolean("iconset2", false));
+            this.rowheight2 = global::java.lang.Boolean.valueOf(this.preferences.getBoolean("rowheight2", false));
+            this.useEnglish = global::java.lang.Boolean.valueOf(this.preferences.getBoolean("useEnglish", false));
         }
 
         internal global::java.lang.Boolean getUseEnglish() {
-            return (global::java.lang.Boolean)this.useEnglish;
+            return this.useEnglish;
         }
 
         internal global::java.lang.Boolean getIconset2() {
-            return (global::java.lang.Boolean)this.iconset2;
+            return this.iconset2;
         }
 
         internal global::java.lang.Boolean getRowheight2() {
-            return (global::java.lang.Boolean)this.rowheight2;
+            return this.rowheight2;
         }
 
         /// <summary>
@@ -47,9 +47,9 @@ namespace de.renlaren.jdecisiontable {
             // Setters only change the in-memory values; nothing reaches the preferences store
             // until this method runs. Each getter must return a non-null Boolean here, because
             // booleanValue on null would throw before the remaining keys are written.
-            this.preferences.putBoolean((string)"iconset2", (bool)this.getIconset2().booleanValue());
-            this.preferences.putBoolean((string)"rowheight2", (bool)this.getRowheight2().booleanValue());
-            this.preferences.putBoolean((string)"useEnglish", (bool)this.getUseEnglish().booleanValue());
+            this.preferences.putBoolean("iconset2", this.getIconset2().booleanValue());
+            this.preferences.putBoolean("rowheight2", this.getRowheight2().booleanValue());
+            this.preferences.putBoolean("useEnglish", this.getUseEnglish().booleanValue());
         }
 
         internal void setIconset2(global::java.lang.Boolean iconset2) {
