@@ -20,8 +20,8 @@ namespace de.renlaren.jdecisiontablelib.dt
 		[LineNumberTable((ushort)21)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("()V")]
-		private Comparison(global::System.String arg_0_, int arg_1_) 
-			: base(arg_0_, arg_1_)
+		private Comparison(global::System.String name, int ordinal) 
+			: base(name, ordinal)
 		{
 			global::System.GC.KeepAlive(this);
 		}
@@ -41,11 +41,11 @@ namespace de.renlaren.jdecisiontablelib.dt
 
 		[LineNumberTable((ushort)21)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static global::de.renlaren.jdecisiontablelib.dt.Comparison valueOf(global::System.String arg_0_)
+		public static global::de.renlaren.jdecisiontablelib.dt.Comparison valueOf(global::System.String name)
 		{
 			// Lookup is by exact constant name such as "EGT", not by symbol;
 			// java.lang.Enum.valueOf throws for an unknown name and for null.
-			return (global::de.renlaren.jdecisiontablelib.dt.Comparison) global::java.lang.Enum.valueOf(global::ikvm.@internal.ClassLiteral<global::de.renlaren.jdecisiontablelib.dt.Comparison>.Value, arg_0_);
+			return (global::de.renlaren.jdecisiontablelib.dt.Comparison) global::java.lang.Enum.valueOf(global::ikvm.@internal.ClassLiteral<global::de.renlaren.jdecisiontablelib.dt.Comparison>.Value, name);
 		}
 
 		#endregion
