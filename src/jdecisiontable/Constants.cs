@@ -29,7 +29,7 @@ internal sealed class Constants {
     }
 
     internal static int getGuiMainWindowHeight() {
-        return 1 * 480;
+        return 480;
     }
 
     internal static int getGuiDividerLocation() {
@@ -62,34 +62,34 @@ internal sealed class Constants {
     internal static int getGuiLeftTableColumnMinWidth(int aColumnIndex) {
         switch (aColumnIndex) {
             case 0:
-                return 1 * 20;
+                return 20;
             case 1:
-                return 1 * 60;
+                return 60;
             case 2:
-                return 1 * 10;
+                return 10;
             default:
-                return 1 * 40;
+                return 40;
         }
     }
 
     internal static int getGuiTableDefaultColumnHeight() {
-        return 1 * 16;
+        return 16;
     }
 
     internal static int getGuiRightTableDefaultColumnWidth_1() {
-        return 1 * 18;
+        return 18;
     }
 
     internal static int getGuiRightTableDefaultColumnWidth_2() {
-        return 1 * 34;
+        return 34;
     }
 
     internal static int getGuiRightTableDefaultColumnWidth_3() {
-        return 1 * 128;
+        return 128;
     }
 
     internal static int getRowHeightExtraSpace() {
-        return 1 * 8;
+        return 8;
     }
     // end GUI
 
@@ -102,7 +102,7 @@ internal sealed class Constants {
 
     internal static char getDelimiterCsv() {
         // Despite the method name, the separator is a tab character rather than a comma.
-        return "\t"[0];
+        return '\t';
     }
 
     internal static string getProbabilityFormatString() {
