@@ -37,11 +37,10 @@ namespace de.renlaren.awtomat.swing
 			// Only containers have children; other components end the recursion.
 			if (parent is global::java.awt.Container)
 			{
-				global::java.awt.Component[] array = ((global::java.awt.Container)parent).getComponents();
-				int num = array.Length;
-				for (int i = 0; i < num; i++)
+				global::java.awt.Component[] children = ((global::java.awt.Container)parent).getComponents();
+				for (int i = 0; i < children.Length; i++)
 				{
-					global::java.awt.Component component = array[i];
+					global::java.awt.Component component = children[i];
 					this.bfs(component, lookingFor, found);
 				}
 			}
@@ -92,12 +91,10 @@ namespace de.renlaren.awtomat.swing
 			}
 			else
 			{
-				MenuElement[] array = subElements;
-				int num = array.Length;
-				for (int i = 0; i < num; i++)
+				for (int i = 0; i < subElements.Length; i++)
 				{
-					MenuElement parent2 = array[i];
-					this.bfsForJMenuItems(parent2, items);
+					MenuElement child = subElements[i];
+					this.bfsForJMenuItems(child, items);
 				}
 			}
 		}
@@ -146,9 +143,8 @@ namespace de.renlaren.awtomat.swing
 		public virtual global::java.util.ArrayList getComponentsFromDialog(global::java.lang.Class lookingFor)
 		{
 			global::java.util.ArrayList arrayList = new global::java.util.ArrayList();
-			global::java.awt.Window[] ownedWindows = ((global::java.awt.Window)mainWindow).getOwnedWindows();
-			int num = ownedWindows.Length;
-			for (int i = 0; i < num; i++)
+			global::java.awt.Window[] ownedWindows = mainWindow.getOwnedWindows();
+			for (int i = 0; i < ownedWindows.Length; i++)
 			{
 				global::java.awt.Window window = ownedWindows[i];
 				try
@@ -187,8 +183,7 @@ namespace de.renlaren.awtomat.swing
 			global::java.util.ArrayList arrayList = new global::java.util.ArrayList();
 			// A JMenu is itself a JMenuItem, so a nested entry may be reached through several
 			// parents and appear more than once.
-			global::java.util.ArrayList arrayList2 = getComponents(ClassLiteral<JMenuItem>.Value);
-			global::java.util.Iterator iterator = arrayList2.iterator();
+			global::java.util.Iterator iterator = getComponents(ClassLiteral<JMenuItem>.Value).iterator();
 			while (iterator.hasNext())
 			{
 				JMenuItem item = (JMenuItem)iterator.next();
