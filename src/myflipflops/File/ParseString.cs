@@ -37,22 +37,21 @@ namespace de.renlaren.myflipflops.File
 		})]
 		public static Float string2percent(string str, string format, int decimalPlaces)
 		{
-			DecimalFormat decimalFormat = new global::java.text.DecimalFormat(new global::java.lang.StringBuilder().append(format).append("%").toString());
-			DecimalFormat decimalFormat2 = new global::java.text.DecimalFormat(format);
-			float num;
+			DecimalFormat percentFormat = new global::java.text.DecimalFormat(new global::java.lang.StringBuilder().append(format).append("%").toString());
+			DecimalFormat plainFormat = new global::java.text.DecimalFormat(format);
+			float fraction;
 			try
 			{
 				// With the percent pattern, "12.5%" parses to 0.125.
-				num = decimalFormat.parse(str).floatValue();
+				fraction = percentFormat.parse(str).floatValue();
 			}
 			catch (System.Exception ex) when (ByteCodeHelper.MapException<global::java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused) != null)
 			{
 				// Fallback without the percent sign divides by 100 itself, so "12.5" also gives
 				// 0.125; a failure here propagates.
-				num = decimalFormat2.parse(str).floatValue() / 100f;
+				fraction = plainFormat.parse(str).floatValue() / 100f;
 			}
-			Float result = Float.valueOf(Mathematics.round(num, decimalPlaces));
-			return result;
+			return Float.valueOf(Mathematics.round(fraction, decimalPlaces));
 		}
 	}
 }

@@ -18,10 +18,10 @@ namespace de.renlaren.myflipflops.calc
 			{
 				throw new IllegalArgumentException("The number of decimal places needs to be greater than or equal to zero.");
 			}
-			long num = (long)Math.pow(10.0, decimalPlaces);
-			float num2 = f * num;
-			num2 = (float)Math.round(num2);
-			return num2 / num;
+			long factor = (long)Math.pow(10.0, decimalPlaces);
+			float scaled = f * factor;
+			scaled = (float)Math.round(scaled);
+			return scaled / factor;
 		}
 	}
 }
