@@ -35,14 +35,14 @@ namespace de.renlaren.myflipflops.File
 		public static long getCRC32Value(global::java.io.File file)
 		{
 			CheckedInputStream checkedInputStream = new CheckedInputStream(new FileInputStream(file), new CRC32());
-			byte[] array = new byte[4096];
+			byte[] buffer = new byte[4096];
 			long value;
 			try
 			{
 				do
 				{
 				}
-				while (checkedInputStream.read(array) > 0);
+				while (checkedInputStream.read(buffer) > 0);
 				value = checkedInputStream.getChecksum().getValue();
 			}
 			finally

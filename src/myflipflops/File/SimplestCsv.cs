@@ -28,9 +28,9 @@ namespace de.renlaren.myflipflops.File
 			string text = "";
 			// Column count comes from the first row, so an empty table throws here and shorter
 			// later rows throw.
-			int num = table[0].Length;
-			int num2 = table.Length;
-			for (int i = 0; i < num2; i++)
+			int columns = table[0].Length;
+			int rows = table.Length;
+			for (int i = 0; i < rows; i++)
 			{
 				if (i == 0)
 				{
@@ -44,7 +44,7 @@ namespace de.renlaren.myflipflops.File
 				}
 				// Starts at 1 because column 0 was appended above, giving n-1 field delimiters per
 				// row.
-				for (int j = 1; j < num; j++)
+				for (int j = 1; j < columns; j++)
 				{
 					text = new global::java.lang.StringBuilder().append(text).append(fieldDelimiter).append(table[i][j]).toString();
 				}
@@ -67,10 +67,10 @@ namespace de.renlaren.myflipflops.File
 			global::java.util.ArrayList arrayList = new global::java.util.ArrayList();
 			// Java's split drops trailing empty strings, so a trailing record delimiter adds no
 			// empty row and trailing empty fields vanish.
-			string[] array = global::java.lang.String.instancehelper_split(Csv, recordDelimiter);
-			for (int i = 0; i < array.Length; i++)
+			string[] records = global::java.lang.String.instancehelper_split(Csv, recordDelimiter);
+			for (int i = 0; i < records.Length; i++)
 			{
-				string[] collection = global::java.lang.String.instancehelper_split(array[i], fieldDelimiter);
+				string[] collection = global::java.lang.String.instancehelper_split(records[i], fieldDelimiter);
 				// Copied into a new ArrayList so rows can grow, unlike the fixed-size list from
 				// asList.
 				arrayList.add(new global::java.util.ArrayList(global::java.util.Arrays.asList(collection)));

@@ -125,11 +125,11 @@ namespace de.renlaren.myflipflops.File
 			Iterator iterator = first.keySet().iterator();
 			while (iterator.hasNext())
 			{
-				string text = (string)iterator.next();
-				hashMap.put(text, first.get(text));
-				if (second.get(text) != null)
+				string key = (string)iterator.next();
+				hashMap.put(key, first.get(key));
+				if (second.get(key) != null)
 				{
-					hashMap.put(text, second.get(text));
+					hashMap.put(key, second.get(key));
 				}
 			}
 			return hashMap;

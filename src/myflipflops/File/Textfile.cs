@@ -126,12 +126,12 @@ namespace de.renlaren.myflipflops.File
 				FileOutputStream fileOutputStream = new FileOutputStream(destination);
 				try
 				{
-					byte[] b = new byte[4096];
-					int num;
+					byte[] buffer = new byte[4096];
+					int count;
 					// Copies in 4096-byte chunks until read returns -1 at end of file.
-					while ((num = fileInputStream.read(b)) > 0)
+					while ((count = fileInputStream.read(buffer)) > 0)
 					{
-						fileOutputStream.write(b, 0, num);
+						fileOutputStream.write(buffer, 0, count);
 					}
 				}
 				finally
